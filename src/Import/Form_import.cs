@@ -55,7 +55,7 @@ namespace DORBEMEX
             lab_pth.Text = "Docelowy folder danych KSP: " + akt_path;
             lab_rok.Text = "Import danych - rok: " + rk.ToString();
             lab_fol.Text = "Folder bazowy WIN_KSH zawierający subfolder: " + akt_rok.ToString() + " z plikiem KSH.DBC";
-            spth = akt_path + "\\";
+            spth = akt_path + Path.DirectorySeparatorChar;
 
             
 
@@ -99,11 +99,11 @@ namespace DORBEMEX
             kontrah = ksp_baza.Tables.Add("kontrah");
             rejestr = ksp_baza.Tables.Add("rejestr");
 
-            def_tables();
+            def_tables(zapisy, kontrah, rejestr);
 
             return true;
         }
-        private void def_tables()
+        public static void def_tables(DataTable zapisy, DataTable kontrah, DataTable rejestr)
         {
             zapisy.Columns.Add("pozycja", typeof(int));
             zapisy.Columns["pozycja"].AutoIncrement = true;
@@ -146,6 +146,7 @@ namespace DORBEMEX
             kontrah.Columns.Add("telefon", typeof(String));
             kontrah.Columns.Add("data_rej", typeof(DateTime));
             kontrah.Columns.Add("konto", typeof(String));
+            kontrah.Columns.Add("kraj", typeof(String));
 
             DataColumn[] kh_k = new DataColumn[1];
             kh_k[0] = kontrah.Columns["kod"];
@@ -184,6 +185,13 @@ namespace DORBEMEX
 
             rejestr.Columns.Add("typ_rej", typeof(String));
             rejestr.Columns.Add("kod_rej", typeof(String));
+            rejestr.Columns.Add("unia", typeof(String));
+            rejestr.Columns.Add("usl", typeof(String));
+            rejestr.Columns.Add("poj", typeof(String));
+            rejestr.Columns.Add("est", typeof(String));
+            rejestr.Columns.Add("mar", typeof(String));
+            rejestr.Columns.Add("obc", typeof(String));
+            rejestr.Columns.Add("status_VAT", typeof(String));
 
             rejestr.Columns.Add("ksh_rok", typeof(int));
             rejestr.Columns.Add("ksh_miesiac", typeof(int));
@@ -222,13 +230,13 @@ namespace DORBEMEX
 
         private void test_folder()
         {
-            String sf = pole_pth.Text + "\\" + akt_rok.ToString();
+            String sf = Path.Combine(pole_pth.Text, akt_rok.ToString());
             String sz = "";
             if (Directory.Exists(sf))
             {
                 src_pth = sf;
 
-                sz = sf + "\\KSH.DBC";
+                sz = Path.Combine(sf, "KSH.DBC");
                 src_plk = sz;
                 if (File.Exists(sz))
                 {

@@ -18,7 +18,7 @@ namespace DORBEMEX
         public System.Data.DataTable rejestr = new System.Data.DataTable();
         public System.Data.DataTable kontrah = new System.Data.DataTable();
 
-        public string cv_jpk_path = "";
+        public string lormeria_path = "";
 
 
     }
