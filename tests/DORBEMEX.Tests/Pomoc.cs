@@ -29,7 +29,8 @@ namespace DORBEMEX.Tests
             File.WriteAllText("ksp_opc.xml", "<ksp_opcje><firma><kod>1</kod><nazwa>TESTOWA</nazwa>" +
                 "<nazwa_1>Testowa sp. z o.o.</nazwa_1><nip>" + nip + "</nip><regon>123456785</regon><urzad>1471</urzad>" +
                 "<path>firma</path><path_jpk>jpk</path_jpk><path_lormeria>" + lormeria + "</path_lormeria>" +
-                "<email>biuro@testowa.example</email><podmiot>P</podmiot></firma></ksp_opcje>");
+                "<email>biuro@testowa.example</email><podmiot>P</podmiot><kol_7>702</kol_7><kol_8>703</kol_8><kol_10>410</kol_10>" +
+                "<kol_11>411</kol_11><kol_12>412</kol_12><kol_13>413</kol_13><kol_odb>200</kol_odb><kol_dst>210</kol_dst></firma></ksp_opcje>");
 
             DataSet ds = new DataSet("ksp_baza");
             DataTable zap = ds.Tables.Add("zapisy"), ktr = ds.Tables.Add("kontrah"), rej = ds.Tables.Add("rejestr");
@@ -97,6 +98,14 @@ namespace DORBEMEX.Tests
             r["unia"] = unia;
             r["status_VAT"] = status;
             rej.Rows.Add(r);
+        }
+
+        // ścieżka w repozytorium (nad katalogiem testów)
+        public static string repo(params string[] czesci)
+        {
+            string kat = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(kat, "stubs"))) kat = Path.GetDirectoryName(kat.TrimEnd(Path.DirectorySeparatorChar));
+            return Path.Combine(new[] { kat }.Concat(czesci).ToArray());
         }
 
         // okno główne na firmie testowej, z miesiącem roku 2024
