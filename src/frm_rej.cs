@@ -401,7 +401,7 @@ namespace DORBEMEX
      if (printDialog1.ShowDialog() == DialogResult.OK)
      {
         // Set up the event handler to do the printing.
-        pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pd_PrintPage1);
+        pd.PrintPage += cv_proc.strona(this.pd_PrintPage1);
         pd.PrinterSettings = printDialog1.PrinterSettings;
         pd.DefaultPageSettings.Landscape = true;
         System.Drawing.Printing.Margins mrg = new System.Drawing.Printing.Margins(100, 100, 100, 100);

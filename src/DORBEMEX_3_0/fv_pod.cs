@@ -281,6 +281,7 @@ namespace DORBEMEX
 
             skw07 = 0; skw08 = 0; skw09 = 0; skw10 = 0; skw11 = 0; skw12 = 0; skw13 = 0; skw14 = 0;
             start_rek = 0;
+            lp = 0;
             num_strony = 0; // numer strony
 
             pd = new PrintDocument();
@@ -288,7 +289,7 @@ namespace DORBEMEX
 
             if (pd_1.ShowDialog() == DialogResult.OK)
             {
-                pd.PrintPage += new PrintPageEventHandler(pd_PrintPage1);
+                pd.PrintPage += cv_proc.strona(pd_PrintPage1);
                 pd.PrinterSettings = pd_1.PrinterSettings;
                 pd.DefaultPageSettings.Landscape = true;
                 Margins mg = new Margins(100, 100, 100, 100);
@@ -617,7 +618,7 @@ namespace DORBEMEX
             PrintDialog pd_1 = new PrintDialog();
             if (pd_1.ShowDialog() == DialogResult.OK)
             {
-                pd.PrintPage += new PrintPageEventHandler(pd_PrintPage2);
+                pd.PrintPage += cv_proc.strona(pd_PrintPage2);
                 pd.PrinterSettings = pd_1.PrinterSettings;
                 pd.DefaultPageSettings.Landscape = true;
                 pd.DefaultPageSettings.Margins = new Margins(100, 100, 100, 100);
