@@ -12,6 +12,15 @@ using Xunit;
 
 namespace DORBEMEX.Tests
 {
+    // testy otwierające okna: po każdym teście wszystkie okna zamknięte
+    public abstract class Okna : IDisposable
+    {
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close();
+        }
+    }
+
     // Pomocnicze: firma testowa w katalogu tymczasowym, okna modalne, pola prywatne.
     public static class Pomoc
     {
@@ -175,10 +184,6 @@ namespace DORBEMEX.Tests
             return f => f.DialogResult = wynik;
         }
 
-        public static void zamknij_okna()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close();
-        }
 
         // tekst kwoty bez spacji (separator tysięcy)
         public static string kw(string s)

@@ -8,13 +8,8 @@ using Xunit;
 
 namespace DORBEMEX.Tests
 {
-    public class Testy_JPK : IDisposable
+    public class Testy_JPK : Okna
     {
-        public void Dispose()
-        {
-            Pomoc.zamknij_okna();
-        }
-
         static string xml(Form f)
         {
             return Pomoc.kontrolka<RichTextBox>(f, "rt_jpk").Text;

@@ -7,13 +7,8 @@ using Xunit;
 
 namespace DORBEMEX.Tests
 {
-    public class Testy_druk : IDisposable
+    public class Testy_druk : Okna
     {
-        public void Dispose()
-        {
-            Pomoc.zamknij_okna();
-        }
-
         // kliknięcie przygotowuje wydruk; okno drukowania anulowane
         static void przygotuj(Form f, string przycisk)
         {

@@ -8,13 +8,8 @@ using Xunit;
 
 namespace DORBEMEX.Tests
 {
-    public class Testy_import : IDisposable
+    public class Testy_import : Okna
     {
-        public void Dispose()
-        {
-            Pomoc.zamknij_okna();
-        }
-
         static DataTable czytaj(string plik)
         {
             DataSet ds = new DataSet("ksp_baza");

@@ -7,13 +7,8 @@ using Xunit;
 
 namespace DORBEMEX.Tests
 {
-    public class Testy_lormeria : IDisposable
+    public class Testy_lormeria : Okna
     {
-        public void Dispose()
-        {
-            Pomoc.zamknij_okna();
-        }
-
         [Fact]
         public void JPK_V7_z_deklaracja_przez_LORMERIA()
         {

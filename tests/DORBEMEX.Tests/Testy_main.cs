@@ -8,13 +8,8 @@ using Xunit;
 
 namespace DORBEMEX.Tests
 {
-    public class Testy_main : IDisposable
+    public class Testy_main : Okna
     {
-        public void Dispose()
-        {
-            Pomoc.zamknij_okna();
-        }
-
         [Fact]
         public void Start_pokazuje_pierwsza_firme_i_jej_dane()
         {
