@@ -96,7 +96,7 @@ namespace DORBEMEX
             Grid_rej.RowHeadersVisible = false;
             Grid_rej.AllowUserToResizeRows = false;
             DataView rk=new DataView();
-            rk.Table=rej_akt;
+            rk.Table=rej_akt.Copy();
             rk.AllowDelete = false;
             rk.AllowEdit = false;
             rk.AllowNew = false;
@@ -348,9 +348,14 @@ namespace DORBEMEX
                 " AND miesiac = "+akt_mies.ToString()+
                 " AND typ_rej = '"+typ_r+"'";
 
+         if (typ_r=="S")
+            {
+                filtr="("+filtr+") OR (typ_rej='Z' AND rok="+akt_rok.ToString()+" AND miesiac="+akt_mies.ToString()+" AND unia='T')";
+            }
+
          if (this.filtr=="ONE")
             {
-                filtr=filtr+" AND kod_rej='"+kod_r.Replace("'","''")+"'";
+                filtr="("+filtr+") AND kod_rej='"+kod_r.Replace("'","''")+"'";
             }
 
             rwr=rej.Select(filtr, "z_dnia");
@@ -593,6 +598,14 @@ namespace DORBEMEX
                     break;
                 }
 
+            }
+
+            // zestawienie stawek nie zmieści się nad stopką: przechodzi z sumą na następną stronę
+            int il_st = new[] { sn_23, sn_22, sn_8, sn_7, sn_5, sn_0, sn_zw, sn_np }.Count(s => s != 0);
+            if (!ev.HasMorePages && start_rek < il_reks && y + (il_st + 4) * lh1 > bottom_m - 50)
+            {
+                start_rek = il_reks;
+                ev.HasMorePages = true;
             }
 
             g.DrawLine(pog, left_m, y, left_m + right_m, y);

@@ -146,6 +146,7 @@ namespace DORBEMEX
                 {
                     pod = Convert.ToDecimal(Math.Round((pds - 85528) * (decimal)0.32 + 14839.02M, 2));
                 }
+                if (pod < 0) { pod = 0; }
             }
             return pod;
         }
@@ -629,7 +630,7 @@ namespace DORBEMEX
 
         private void pd_PrintPage2(object sender, PrintPageEventArgs e)
         {
-            if (DateTime.Now.Year == rk) { il_mies = DateTime.Now.Month; }
+            il_mies = (DateTime.Now.Year == rk) ? DateTime.Now.Month : 12;
 
             Graphics g = e.Graphics;
 

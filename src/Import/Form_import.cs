@@ -232,6 +232,7 @@ namespace DORBEMEX
         {
             String sf = Path.Combine(pole_pth.Text, akt_rok.ToString());
             String sz = "";
+            bt_imp.Enabled = false;
             if (Directory.Exists(sf))
             {
                 src_pth = sf;
@@ -719,12 +720,14 @@ namespace DORBEMEX
             }//zapisy 
 
 
+            bool zapis_ok = true;
             try
             {
                 ksp_baza.Tables["zapisy"].WriteXml(file_zap);
             }
             catch
             {
+                zapis_ok = false;
             }
             try
             {
@@ -732,6 +735,7 @@ namespace DORBEMEX
             }
             catch
             {
+                zapis_ok = false;
             }
 
 
@@ -799,6 +803,7 @@ namespace DORBEMEX
             }
             catch
             {
+                zapis_ok = false;
             }
 
 
@@ -806,6 +811,11 @@ namespace DORBEMEX
 
             lab_wait.Visible = false;
             pb1.Visible = false;
+            if (!zapis_ok)
+            {
+                MessageBox.Show("Zapis nieudany...");
+                return;
+            }
 
             MessageBox.Show("Zakończyłem import danych z WIN_KSH", "GOTOWE");
         }

@@ -19,6 +19,7 @@ namespace DORBEMEX
         /// <para><param name="info">(optional): Informowanie o zakonczeniu działania</param></para>
         public static void ExportToExcel(this System.Data.DataTable DataTable, string ExcelFilePath = null, bool info = true)
         {
+            Microsoft.Office.Interop.Excel.Application Excel = null;
             try
             {
                 int ColumnsCount;
@@ -29,7 +30,7 @@ namespace DORBEMEX
                 }
 
                 // load excel, and create a new workbook
-                Microsoft.Office.Interop.Excel.Application Excel = new Microsoft.Office.Interop.Excel.Application();
+                Excel = new Microsoft.Office.Interop.Excel.Application();
                 Excel.Workbooks.Add();
 
                 // single worksheet
@@ -68,7 +69,7 @@ namespace DORBEMEX
                         Worksheet.SaveAs(ExcelFilePath);
                         Excel.Quit(); if (info) MessageBox.Show("Plik: " + ExcelFilePath + " został utworzony...");
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { Excel.Quit(); MessageBox.Show(ex.Message); }
                 }
                 else  // no filepath is given
                 {
@@ -77,8 +78,10 @@ namespace DORBEMEX
                 }
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (Excel != null) Excel.Quit();
+                MessageBox.Show(ex.Message);
             }
         }
     }

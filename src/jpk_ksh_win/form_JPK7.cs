@@ -58,7 +58,7 @@ namespace DORBEMEX
                                                 "k_23", "k_24", "k_25", "k_26", "k_27", "k_28", "k_29", "k_30", "k_31", "k_32", "k_33", "k_34", "k_35", "k_36", "SprzedazVAT_Marza" };
 
 
-        private string[] pola_tabsvp = { "k_16", "k_18", "k_20", "k_24", "k_26", "k_28", "k_30", "k_32", "k_33", "k_34", "k_35", "k_36" };
+        private string[] pola_tabsvp = { "k_16", "k_18", "k_20", "k_24", "k_26", "k_28", "k_30", "k_33", "k_34", "k_35", "k_36" };
 
         private string[] pola_tabz = { "k_40", "k_41", "k_42", "k_43", "k_44", "k_45", "k_46", "k_47", "ZakupVAT_Marza" };
 
@@ -216,6 +216,7 @@ namespace DORBEMEX
         private void pole_data_od_ValueChanged(object sender, EventArgs e)
         {
             akt_mies = pole_data_od.Value.Month;
+            akt_rok = pole_data_od.Value.Year;
             bool v = rb_M.Checked || (akt_mies == 3 || akt_mies == 6 || akt_mies == 9 || akt_mies == 12);
             ch_dec.Checked = v;
             ch_dec.Enabled = v;
@@ -290,7 +291,7 @@ namespace DORBEMEX
                         decimal suma_n = n_23 + n_22 + n_8 + n_7 + n_5 + n_0 + n_zw + n_np;
                         decimal suma_v = v_23 + v_22 + v_8 + v_7 + v_5;
 
-                        string u = ((row1["unia"].ToString() == "T") ? "T" : "N");
+                        string u = row1["unia"].ToString();
                         string s = ((row1["usl"].ToString() == "T") ? "T" : "N");
                         string p = ((row1["poj"].ToString() == "T") ? "T" : "N");
                         string e = ((row1["est"].ToString() == "T") ? "T" : "N");
@@ -436,7 +437,7 @@ namespace DORBEMEX
                         decimal suma_n = n_23 + n_22 + n_8 + n_7 + n_5 + n_0 + n_zw + n_np;
                         decimal suma_v = v_23 + v_22 + v_8 + v_7 + v_5;
 
-                        string u = ((row1["unia"].ToString() == "T") ? "T" : "N");
+                        string u = row1["unia"].ToString();
                         string s = ((row1["usl"].ToString() == "T") ? "T" : "N");
                         string p = ((row1["poj"].ToString() == "T") ? "T" : "N");
 
@@ -1127,7 +1128,8 @@ namespace DORBEMEX
             }
             catch
             {
-
+                MessageBox.Show("Nie mogę zapisać pliku: " + fp, "Problem z zapisem...");
+                return;
             }
             MessageBox.Show("Plik: " + fp + " został utworzony...", "Gotowe...");
             if (ch_dec.Checked)

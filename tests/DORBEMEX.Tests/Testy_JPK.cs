@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -49,6 +50,15 @@ namespace DORBEMEX.Tests
             Assert.Contains("<tns:DataSprzedazy>2024-03-10</tns:DataSprzedazy>", x);
             Assert.Contains("<tns:NazwaDostawcy>Hurtownia Jan Nowak</tns:NazwaDostawcy>", x);
             System.Xml.Linq.XDocument.Parse(x);
+
+            // usługi poza kraj (unia E): netto np. w K_11, 0% w K_22
+            DataRow fv = Application.OpenForms.OfType<frm_main>().Single().firma.rejestr.Select("dokument='FV/2/03'").Single();
+            fv["unia"] = "E";
+            fv["netto_np"] = 300m;
+            fv["netto_0"] = 40m;
+            Pomoc.wywolaj(f, "lb_ref_LinkClicked", null, null);
+            Assert.Equal("300,00", k("tb_11"));
+            Assert.Equal("40,00", k("tb_22"));
         }
 
         [Fact]
@@ -88,6 +98,36 @@ namespace DORBEMEX.Tests
             Assert.Contains("<DataWystawienia>2024-03-09</DataWystawienia>", x);
             Assert.Equal("232,00", Pomoc.kontrolka<TextBox>(f, "tb_vat").Text);
             System.Xml.Linq.XDocument.Parse(x);
+
+            // usługi w innym kraju UE (unia U) w K_11 i K_12; odwrotne obciążenie: netto K_32 poza podatkiem należnym
+            DataTable rej = Application.OpenForms.OfType<frm_main>().Single().firma.rejestr;
+            DataRow fv1 = rej.Select("dokument='FV/1/03'").Single();
+            fv1["unia"] = "U";
+            fv1["netto_np"] = 300m;
+            rej.Select("dokument='FV/2/03'").Single()["obc"] = "T";
+            Pomoc.wywolaj(f, "lb_ref_LinkClicked", null, null);
+            x = xml(f);
+            Assert.Contains("<K_11>300.00</K_11>", x);
+            Assert.Contains("<K_12>300.00</K_12>", x);
+            Assert.Contains("<K_32>200.00</K_32>", x);
+            Assert.Contains("<PodatekNalezny>365.00</PodatekNalezny>", x);
+
+            // data początkowa w innym roku: rejestr tego roku
+            Pomoc.kontrolka<DateTimePicker>(f, "pole_data_od").Value = new DateTime(2025, 3, 1);
+            Pomoc.wywolaj(f, "lb_ref_LinkClicked", null, null);
+            Assert.Equal(0, ile(xml(f), "<SprzedazWiersz>"));
+        }
+
+        [Fact]
+        public void JPK_V7_zapis_do_niedostepnego_folderu_zglasza_blad()
+        {
+            Pomoc.nowa_firma();
+            form_JPK7 f = Pomoc.otworz<form_JPK7>(Pomoc.okno_glowne(3), "bt_jpk7");
+            Pomoc.kontrolka<TextBox>(f, "tb_jpk").Text = "ksp_opc.xml";
+            var teksty = Pomoc.modalnie(() => Pomoc.kontrolka<Button>(f, "bt_save").PerformClick(),
+                Pomoc.odp(DialogResult.OK), Pomoc.odp(DialogResult.OK), Pomoc.odp(DialogResult.OK));
+            Assert.Equal(2, teksty.Count);
+            Assert.Contains("Nie mogę zapisać pliku", teksty[1]);
         }
 
         [Fact]

@@ -16,13 +16,13 @@ namespace DORBEMEX.Tests
         }
 
         // jedna strona procedurą formy na bitmapie; wysokość marginesów decyduje o podziale stron
-        static bool strona(Form f, string procedura, int wysokosc)
+        static bool strona(Form f, string procedura, int wysokosc, int wysokosc_strony = 827)
         {
             using (Bitmap bm = new Bitmap(1169, 827))
             using (Graphics g = Graphics.FromImage(bm))
             {
                 PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(100, 100, 969, wysokosc),
-                    new Rectangle(0, 0, 1169, 827), new PageSettings());
+                    new Rectangle(0, 0, 1169, wysokosc_strony), new PageSettings());
                 Pomoc.wywolaj(f, procedura, null, e);
                 return e.HasMorePages;
             }
@@ -34,17 +34,25 @@ namespace DORBEMEX.Tests
             Pomoc.nowa_firma();
             frm_rej f = Pomoc.otworz<frm_rej>(Pomoc.okno_glowne(3), "bt_rs");
             przygotuj(f, "bt_drk");
-            // strona na jeden wiersz: po nim przeniesienie, ostatnia strona z samymi sumami
+            // strona na jeden wiersz: po nim przeniesienie, ostatnia strona z samymi sumami;
+            // jak w siatce: dwie sprzedaże i zakup unijny (unia T, pierwszy wg daty dokumentu)
             Assert.True(strona(f, "pd_PrintPage1", 30));
-            Assert.Equal(1230m, Pomoc.pole(f, "skw_b"));
-            Assert.Equal(230m, Pomoc.pole(f, "skw_r"));
+            Assert.Equal(615m, Pomoc.pole(f, "skw_b"));
+            Assert.Equal(115m, Pomoc.pole(f, "skw_r"));
+            Assert.True(strona(f, "pd_PrintPage1", 30));
             Assert.True(strona(f, "pd_PrintPage1", 30));
             Assert.False(strona(f, "pd_PrintPage1", 30));
-            Assert.Equal(1440m, Pomoc.pole(f, "skw_b"));
-            Assert.Equal(1200m, Pomoc.pole(f, "skw_n"));
+            Assert.Equal(2055m, Pomoc.pole(f, "skw_b"));
+            Assert.Equal(1700m, Pomoc.pole(f, "skw_n"));
             Assert.Equal(10m, Pomoc.pole(f, "sv_5"));
-            Assert.Equal(240m, Pomoc.pole(f, "skw_r"));
-            Assert.Equal(2, Pomoc.pole(f, "lp"));
+            Assert.Equal(355m, Pomoc.pole(f, "skw_r"));
+            Assert.Equal(3, Pomoc.pole(f, "lp"));
+
+            // niska strona: wiersze się mieszczą, zestawienie stawek przechodzi na następną
+            przygotuj(f, "bt_drk");
+            Assert.True(strona(f, "pd_PrintPage1", 600, 190));
+            Assert.False(strona(f, "pd_PrintPage1", 600, 190));
+            Assert.Equal(2055m, Pomoc.pole(f, "skw_b"));
         }
 
         [Fact]

@@ -1,12 +1,13 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Windows.Forms;
 using DORBEMEX;
 using Xunit;
 
 namespace DORBEMEX.Tests
 {
-    public class Testy_excel
+    public class Testy_excel : Okna
     {
         [Fact]
         public void Eksport_zapisuje_naglowek_i_wiersze()
@@ -20,8 +21,14 @@ namespace DORBEMEX.Tests
             t.ExportToExcel(Path.GetFullPath("eksport.txt"), false);
             Assert.Equal(new[] { "dokument\tkwota", "FV/1\t12,5", "FV/2\t7" }, File.ReadAllLines("eksport.txt"));
 
-            new DataTable().ExportToExcel(Path.GetFullPath("pusty.txt"), false);
+            // pusta tablica i zła ścieżka: komunikat błędu, bez pliku
+            var teksty = Pomoc.modalnie(() => new DataTable().ExportToExcel(Path.GetFullPath("pusty.txt"), false),
+                Pomoc.odp(DialogResult.OK));
+            Assert.Contains("pusta tablica", teksty[0]);
             Assert.False(File.Exists("pusty.txt"));
+            teksty = Pomoc.modalnie(() => t.ExportToExcel(Path.GetFullPath(Path.Combine("brak", "e.txt")), false),
+                Pomoc.odp(DialogResult.OK));
+            Assert.Single(teksty);
         }
     }
 }

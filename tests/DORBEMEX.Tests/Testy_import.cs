@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -19,14 +20,12 @@ namespace DORBEMEX.Tests
             return t;
         }
 
-        [Fact]
-        public void Import_przykladu_WIN_KSH_zapisuje_trzy_pliki_firmy()
+        // Parametry -> rok 2024 -> okno importu: folder bez roku, próbka, folder nieistniejący, znów próbka -> Import;
+        // zwraca komunikaty, a do listy bledne dopisuje stan przycisku Import przy złych folderach
+        static List<string> importuj(frm_main okno, string kat, List<bool> bledne)
         {
-            string kat = Pomoc.nowa_firma();
             string probka = Pomoc.repo("stubs", "ksh_sample");
-            frm_main okno = Pomoc.okno_glowne(1);
-            bool bez_dbc = true;
-            var teksty = Pomoc.modalnie(() => Pomoc.kontrolka<Button>(okno, "bt_opc").PerformClick(),
+            return Pomoc.modalnie(() => Pomoc.kontrolka<Button>(okno, "bt_opc").PerformClick(),
                 f =>
                 {
                     Pomoc.kontrolka<TextBox>(f, "tb_rok").Text = "2024";
@@ -36,14 +35,28 @@ namespace DORBEMEX.Tests
                 f =>
                 {
                     Button bt = Pomoc.kontrolka<Button>(f, "bt_imp");
-                    Pomoc.kontrolka<TextBox>(f, "pole_pth").Text = kat;
-                    bez_dbc = bt.Enabled;
-                    Pomoc.kontrolka<TextBox>(f, "pole_pth").Text = probka;
+                    TextBox pth = Pomoc.kontrolka<TextBox>(f, "pole_pth");
+                    pth.Text = kat;
+                    bledne.Add(bt.Enabled);
+                    pth.Text = probka;
+                    pth.Text = Path.Combine(kat, "brak");
+                    bledne.Add(bt.Enabled);
+                    pth.Text = probka;
                     bt.PerformClick();
                     f.Close();
                 },
                 Pomoc.odp(DialogResult.Yes), Pomoc.odp(DialogResult.OK));
-            Assert.False(bez_dbc);
+        }
+
+        [Fact]
+        public void Import_przykladu_WIN_KSH_zapisuje_trzy_pliki_firmy()
+        {
+            string kat = Pomoc.nowa_firma();
+            string probka = Pomoc.repo("stubs", "ksh_sample");
+            frm_main okno = Pomoc.okno_glowne(1);
+            List<bool> bledne = new List<bool>();
+            var teksty = importuj(okno, kat, bledne);
+            Assert.Equal(new[] { false, false }, bledne);
             Assert.Equal(2, teksty.Count);
             Assert.Contains("Zakończyłem import", teksty[1]);
 
@@ -80,6 +93,17 @@ namespace DORBEMEX.Tests
             // ustawienia kolumn i folder źródłowy zapisane w ksp_opc.xml, okno główne na nowych danych
             Assert.Contains("<path_src>" + probka + "</path_src>", File.ReadAllText("ksp_opc.xml"));
             Assert.Equal(3, okno.firma.rejestr.Rows.Count);
+        }
+
+        [Fact]
+        public void Import_bez_zapisu_pliku_firmy_zglasza_blad()
+        {
+            string kat = Pomoc.nowa_firma();
+            File.Delete(Path.Combine("firma", "ksp_rej.xml"));
+            Directory.CreateDirectory(Path.Combine("firma", "ksp_rej.xml"));
+            var teksty = importuj(Pomoc.okno_glowne(1), kat, new List<bool>());
+            Assert.Equal(2, teksty.Count);
+            Assert.Contains("Zapis nieudany", teksty[1]);
         }
     }
 }

@@ -42,7 +42,8 @@ namespace DORBEMEX.Tests
         public void Rejestr_sprzedazy_z_wierszem_sumy_miesiaca()
         {
             Pomoc.nowa_firma();
-            frm_rej f = Pomoc.otworz<frm_rej>(Pomoc.okno_glowne(3), "bt_rs");
+            frm_main okno = Pomoc.okno_glowne(3);
+            frm_rej f = Pomoc.otworz<frm_rej>(okno, "bt_rs");
             DataView w = wiersze(f);
             // dwie sprzedaże marca i zakup unijny (unia T), wiersz sumy na końcu
             Assert.Equal(4, w.Count);
@@ -51,6 +52,12 @@ namespace DORBEMEX.Tests
             Assert.Equal(345m, w[3]["vat_23"]);
             Assert.Equal(10m, w[3]["vat_5"]);
             Assert.Equal(2055m, w[3]["brutto"]);
+
+            // przejście przez wiersz sumy nie dopisuje go do rejestru
+            DataGridView g = Pomoc.kontrolka<DataGridView>(f, "Grid_rej");
+            g.CurrentCell = g.Rows[3].Cells["dokument"];
+            g.CurrentCell = g.Rows[0].Cells["dokument"];
+            Assert.Equal(5, okno.firma.rejestr.Rows.Count);
         }
 
         [Fact]
@@ -78,7 +85,8 @@ namespace DORBEMEX.Tests
         public void Wyniki_roku_po_miesiacach()
         {
             Pomoc.nowa_firma();
-            frm_pod f = Pomoc.otworz<frm_pod>(Pomoc.okno_glowne(3), "bt_pod");
+            frm_main okno = Pomoc.okno_glowne(3);
+            frm_pod f = Pomoc.otworz<frm_pod>(okno, "bt_pod");
             Func<string, string> t = n => Pomoc.kw(Pomoc.kontrolka<TextBox>(f, n).Text);
             Assert.Equal("Rok: 2024", Pomoc.kontrolka<Button>(f, "bt_rok").Text);
             Assert.Equal("1000,00zł", t("tp_1"));
@@ -89,6 +97,11 @@ namespace DORBEMEX.Tests
             Assert.Equal("(-)350,00zł", t("td_3"));
             Assert.Equal("650,00zł", t("tn_3"));
             Assert.Equal("650,00zł", t("tn_12"));
+
+            // rok bez dochodu: podatek zero, nie ujemny
+            Pomoc.kontrolka<DateTimePicker>(okno, "pole_mies").Value = new DateTime(2013, 3, 1);
+            f = Pomoc.otworz<frm_pod>(okno, "bt_pod");
+            Assert.Equal("---", t("p_1"));
         }
 
         [Fact]

@@ -195,7 +195,7 @@ namespace DORBEMEX
                         decimal vat_5 = Convert.ToDecimal(row["vat_5"]);
                         decimal netto = netto_23 + netto_22 + netto_8 + netto_7 + netto_5 + netto_0 + netto_zw + netto_np;
                         decimal vat = vat_23 + vat_22 + vat_8 + vat_7 + vat_5;
-                        string unia = (row["unia"].ToString() == "T") ? "T" : "N";
+                        string unia = row["unia"].ToString();
                         string usl = (row["usl"].ToString() == "T") ? "T" : "N";
                         string poj = (row["poj"].ToString() == "T") ? "T" : "N";
                         string est = (row["est"].ToString() == "T") ? "T" : "N";
@@ -302,7 +302,7 @@ namespace DORBEMEX
                         decimal vat_5 = Convert.ToDecimal(row["vat_5"]);
                         decimal netto = netto_23 + netto_22 + netto_8 + netto_7 + netto_5 + netto_0 + netto_zw + netto_np;
                         decimal vat = vat_23 + vat_22 + vat_8 + vat_7 + vat_5;
-                        string unia = (row["unia"].ToString() == "T") ? "T" : "N";
+                        string unia = row["unia"].ToString();
                         string usl = (row["usl"].ToString() == "T") ? "T" : "N";
                         string poj = (row["poj"].ToString() == "T") ? "T" : "N";
                         string est = (row["est"].ToString() == "T") ? "T" : "N";

@@ -175,6 +175,7 @@ namespace DORBEMEX
                 {
                 }
                 nwrw["data_ur"] = dd.ToShortDateString();
+                tb_kod.Text = nwrw["kod"].ToString();
                 ksp_opc.Rows.Add(nwrw);
                 ksp_opc.AcceptChanges();
                 try
