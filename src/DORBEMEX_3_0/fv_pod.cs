@@ -152,7 +152,7 @@ namespace DORBEMEX
         }
 
         static int il_mies = 12;
-        decimal[,] mies = new decimal[il_mies, 8];
+        decimal[,] mies = new decimal[12, 8];
         private void bt_end_Click(object sender, EventArgs e)
         {
             Close();
