@@ -25,7 +25,8 @@ namespace DORBEMEX.Tests
         public void JPK_VAT_pola_K_i_XML_sprzedazy_zakupu_unijnego_i_zakupu()
         {
             Pomoc.nowa_firma();
-            form_JPK f = Pomoc.otworz<form_JPK>(Pomoc.okno_glowne(3), "bt_jpk");
+            frm_main okno = Pomoc.okno_glowne(3);
+            form_JPK f = Pomoc.otworz<form_JPK>(okno, "bt_jpk");
             Func<string, string> k = n => Pomoc.kw(Pomoc.kontrolka<TextBox>(f, n).Text);
             Assert.Equal("1000,00", k("tb_19"));
             Assert.Equal("230,00", k("tb_20"));
@@ -52,7 +53,7 @@ namespace DORBEMEX.Tests
             System.Xml.Linq.XDocument.Parse(x);
 
             // usługi poza kraj (unia E): netto np. w K_11, 0% w K_22
-            DataRow fv = Application.OpenForms.OfType<frm_main>().Single().firma.rejestr.Select("dokument='FV/2/03'").Single();
+            DataRow fv = okno.firma.rejestr.Select("dokument='FV/2/03'").Single();
             fv["unia"] = "E";
             fv["netto_np"] = 300m;
             fv["netto_0"] = 40m;
@@ -80,7 +81,8 @@ namespace DORBEMEX.Tests
         public void JPK_V7M_wiersze_kody_status_VAT_i_deklaracja()
         {
             Pomoc.nowa_firma();
-            form_JPK7 f = Pomoc.otworz<form_JPK7>(Pomoc.okno_glowne(3), "bt_jpk7");
+            frm_main okno = Pomoc.okno_glowne(3);
+            form_JPK7 f = Pomoc.otworz<form_JPK7>(okno, "bt_jpk7");
             string x = xml(f);
             Assert.Contains("kodSystemowy=\"JPK_V7M (2)\"", x);
             Assert.Contains("<Miesiac>3</Miesiac>", x);
@@ -100,7 +102,7 @@ namespace DORBEMEX.Tests
             System.Xml.Linq.XDocument.Parse(x);
 
             // usługi w innym kraju UE (unia U) w K_11 i K_12; odwrotne obciążenie: netto K_32 poza podatkiem należnym
-            DataTable rej = Application.OpenForms.OfType<frm_main>().Single().firma.rejestr;
+            DataTable rej = okno.firma.rejestr;
             DataRow fv1 = rej.Select("dokument='FV/1/03'").Single();
             fv1["unia"] = "U";
             fv1["netto_np"] = 300m;
