@@ -16,9 +16,9 @@ namespace DORBEMEX
         {
 
             InitializeComponent();
-            int miesiac = Convert.ToInt32(start.Month.ToString());
+            int miesiac = start.Month;
             int rok_a;
-            rk = rok_a = Convert.ToInt32(start.Year.ToString());
+            rk = rok_a = start.Year;
             firma = frm;
             ver = vr;
 
@@ -57,9 +57,7 @@ namespace DORBEMEX
                 tab_p[i]=0; tab_k[i]=0; tab_d[i]=0; tab_n[i]=0;
             }
 
-            DataTable tb_zap = ksp_baza.Tables["zapisy"];
-
-            this.tb_zap = tb_zap;
+            tb_zap = ksp_baza.Tables["zapisy"];
             tb_ktr = ksp_baza.Tables["kontrah"];
 
 
@@ -140,11 +138,11 @@ namespace DORBEMEX
             if (rk == 2013) {
                 if (pds <= 85528)
                 {
-                    pod = Convert.ToDecimal(Math.Round(pds * (decimal)0.18 - 556.02M,2));
+                    pod = Math.Round(pds * 0.18M - 556.02M,2);
                 }
                 else
                 {
-                    pod = Convert.ToDecimal(Math.Round((pds - 85528) * (decimal)0.32 + 14839.02M, 2));
+                    pod = Math.Round((pds - 85528) * 0.32M + 14839.02M, 2);
                 }
                 if (pod < 0) { pod = 0; }
             }
@@ -373,20 +371,20 @@ namespace DORBEMEX
 
             float wsp_bottom = e.PageBounds.Bottom;
             float wsp_top = e.PageBounds.Top;
-            float wsp_right = (float)e.PageBounds.Right - (float)e.PageBounds.Left - 40;
+            float wsp_right = e.PageBounds.Right - e.PageBounds.Left - 40;
             // nagłowek
-            float str = (float)e.PageBounds.Top + 5;
-            float dgo = (float)e.PageBounds.Bottom;
-            float lef = (float)e.PageBounds.Left;
+            float str = e.PageBounds.Top + 5;
+            float dgo = e.PageBounds.Bottom;
+            float lef = e.PageBounds.Left;
 
             int bb = 2;
             cv_proc.draw_rec(g, (int)lef, (int)str, (int)wsp_right, (int)hght_Font3 + 10, bb);
             ypos += 10;
-            g.DrawString("Księga przychodów i rozchodów: " + rk.ToString() + "-" + akt_mies.ToString("00"), Font3, Brushes.LightGray, new PointF((float)(5 + bb), ypos + bb));
+            g.DrawString("Księga przychodów i rozchodów: " + rk.ToString() + "-" + akt_mies.ToString("00"), Font3, Brushes.LightGray, new PointF(5 + bb, ypos + bb));
             g.DrawString("Księga przychodów i rozchodów: " + rk.ToString() + "-" + akt_mies.ToString("00"), Font3, Brushes.Black, new PointF(5, ypos));
 
-            g.DrawString(firma.Trim(), Font3, Brushes.LightGray, new PointF((wsp_right - (float)5 + bb), ypos + bb), format1);
-            g.DrawString(firma.Trim(), Font3, Brushes.Black, new PointF((wsp_right - (float)5), ypos), format1);
+            g.DrawString(firma.Trim(), Font3, Brushes.LightGray, new PointF(wsp_right - 5 + bb, ypos + bb), format1);
+            g.DrawString(firma.Trim(), Font3, Brushes.Black, new PointF(wsp_right - 5, ypos), format1);
 
             ypos = ypos + hght_Font3 + 20;
             g.DrawString("P r z y c h ó d", Font1, Brushes.Black, new PointF(560, ypos));
@@ -447,7 +445,7 @@ namespace DORBEMEX
                 string nazwa_ktr = ask_ktr(kontrah, "N");
                 string adres_ktr = ask_ktr(kontrah, "A");
 
-                decimal kwota_netto = Convert.ToDecimal(rw["netto"]); ;
+                decimal kwota_netto = Convert.ToDecimal(rw["netto"]);
 
                 int il_kol = Convert.ToInt16(rw["kolumna"]);
 
@@ -492,16 +490,16 @@ namespace DORBEMEX
 
                 g.DrawString(string.Format("{0:###}", ++lp) + ".", Font2, Brushes.Black, new PointF(28, ypos), format1);
                 g.DrawString(dat.ToShortDateString(), Font2, Brushes.Black, new PointF(30, ypos));
-                formatFont1 = new RectangleF((float)90, ypos, 60, hght_Font2);
+                formatFont1 = new RectangleF(90, ypos, 60, hght_Font2);
 
                 g.DrawString(dokument, Font2, Brushes.Black, formatFont1);
-                formatFont1 = new RectangleF((float)150, ypos, 100, hght_Font2);
+                formatFont1 = new RectangleF(150, ypos, 100, hght_Font2);
 
                 g.DrawString(nazwa_ktr, Font2, Brushes.Black, formatFont1);
-                formatFont1 = new RectangleF((float)250, ypos, 100, hght_Font2);
+                formatFont1 = new RectangleF(250, ypos, 100, hght_Font2);
 
                 g.DrawString(adres_ktr, Font2, Brushes.Black, formatFont1);
-                formatFont1 = new RectangleF((float)350, ypos, 120, hght_Font2);
+                formatFont1 = new RectangleF(350, ypos, 120, hght_Font2);
 
                 g.DrawString(opis, Font2, Brushes.Black, new PointF(350, ypos));
                 g.DrawString(string.Format("{0:#,###0.00;(-)#,###0.00;-}", k_07), Font2, Brushes.Black, new PointF(550, ypos), format1);
@@ -656,20 +654,20 @@ namespace DORBEMEX
 
             float wsp_bottom = e.PageBounds.Bottom;
             float wsp_top = e.PageBounds.Top;
-            float wsp_right = (float)e.PageBounds.Right - (float)e.PageBounds.Left - 40;
+            float wsp_right = e.PageBounds.Right - e.PageBounds.Left - 40;
             // nagłowek
-            float str = (float)e.PageBounds.Top + 5;
-            float dgo = (float)e.PageBounds.Bottom;
-            float lef = (float)e.PageBounds.Left;
+            float str = e.PageBounds.Top + 5;
+            float dgo = e.PageBounds.Bottom;
+            float lef = e.PageBounds.Left;
 
             int bb = 2;
             cv_proc.draw_rec(g, (int)lef, (int)str, (int)wsp_right, (int)hght_Font3 + 10, bb);
             ypos += 10;
-            g.DrawString("Księga przychodów i rozchodów: " + rk.ToString(), Font3, Brushes.LightGray, new PointF((float)(5 + bb), ypos + bb));
+            g.DrawString("Księga przychodów i rozchodów: " + rk.ToString(), Font3, Brushes.LightGray, new PointF(5 + bb, ypos + bb));
             g.DrawString("Księga przychodów i rozchodów: " + rk.ToString(), Font3, Brushes.Black, new PointF(5, ypos));
 
-            g.DrawString(firma.Trim(), Font3, Brushes.LightGray, new PointF((wsp_right - (float)5 + bb), ypos + bb), format1);
-            g.DrawString(firma.Trim(), Font3, Brushes.Black, new PointF((wsp_right - (float)5), ypos), format1);
+            g.DrawString(firma.Trim(), Font3, Brushes.LightGray, new PointF(wsp_right - 5 + bb, ypos + bb), format1);
+            g.DrawString(firma.Trim(), Font3, Brushes.Black, new PointF(wsp_right - 5, ypos), format1);
 
             ypos = ypos + hght_Font3 + 20;
             g.DrawString("P r z y c h ó d", Font1, Brushes.Black, new PointF(560, ypos));
