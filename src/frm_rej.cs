@@ -69,10 +69,8 @@ namespace DORBEMEX
                                     "Grudzień"
                                  };
             InitializeComponent();
-            int akt_mies = Convert.ToInt32(start.Month.ToString());
-            int akt_rok =Convert.ToInt32(start.Year.ToString());
-            this.akt_mies=akt_mies;
-            this.akt_rok=akt_rok;
+            this.akt_mies=start.Month;
+            this.akt_rok=start.Year;
             this.typ_r=tpr;
             this.firma=frm;
             this.ver=ver;
@@ -299,8 +297,6 @@ namespace DORBEMEX
                 sum_spec(rw, sum_rej, 13, "brutto");
             }
 
-            int ile_rek = rk.Count;
-
             rk.AllowNew = true;
             DataRowView nowy_rek = rk.AddNew();
             nowy_rek["dokument"] = "";
@@ -319,7 +315,6 @@ namespace DORBEMEX
             nowy_rek["netto_zw"] = sum_rej[11];
             nowy_rek["netto_np"] = sum_rej[12];
             nowy_rek["brutto"] = sum_rej[13];
-            ile_rek = rk.Count;
 
             return rk;
         }
@@ -503,7 +498,7 @@ namespace DORBEMEX
             g.DrawLine(pog, left_m, y, left_m + right_m, y);
 
 
-            for (int j = (int)start_rek; j < il_reks; j++)
+            for (int j = start_rek; j < il_reks; j++)
             {
                 if (j > il_reks - 1)
                 {
@@ -631,15 +626,15 @@ namespace DORBEMEX
 
                 if (!ev.HasMorePages)
                 {
-                    g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "Stawka"), Font7, Brushes.Black, new PointF(930, y));
-                    g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "Netto"), Font7, Brushes.Black, new PointF(980, y));
-                    g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "Vat"), Font7, Brushes.Black, new PointF(1080, y));
+                    g.DrawString("Stawka", Font7, Brushes.Black, new PointF(930, y));
+                    g.DrawString("Netto", Font7, Brushes.Black, new PointF(980, y));
+                    g.DrawString("Vat", Font7, Brushes.Black, new PointF(1080, y));
                     y += lh1;
 
                     g.DrawLine(pog, left_m + 920, y, left_m + right_m, y);
                     if (sn_23 != 0)
                     {
-                        g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "23%"), Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
+                        g.DrawString("23%", Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sn_23), Font7, Brushes.Black, new PointF(1030, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sv_23), Font7, Brushes.Black, new PointF(1130, y), numberFormatStrings);
                         y += lh1;
@@ -647,7 +642,7 @@ namespace DORBEMEX
 
                     if (sn_22 != 0)
                     {
-                        g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "22%"), Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
+                        g.DrawString("22%", Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sn_22), Font7, Brushes.Black, new PointF(1030, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sv_22), Font7, Brushes.Black, new PointF(1130, y), numberFormatStrings);
                         y += lh1;
@@ -656,7 +651,7 @@ namespace DORBEMEX
 
                     if (sn_8 != 0)
                     {
-                        g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "8%"), Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
+                        g.DrawString("8%", Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sn_8), Font7, Brushes.Black, new PointF(1030, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sv_8), Font7, Brushes.Black, new PointF(1130, y), numberFormatStrings);
                         y += lh1;
@@ -664,7 +659,7 @@ namespace DORBEMEX
 
                     if (sn_7 != 0)
                     {
-                        g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "7%"), Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
+                        g.DrawString("7%", Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sn_7), Font7, Brushes.Black, new PointF(1030, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sv_7), Font7, Brushes.Black, new PointF(1130, y), numberFormatStrings);
                         y += lh1;
@@ -672,7 +667,7 @@ namespace DORBEMEX
 
                     if (sn_5 != 0)
                     {
-                        g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "5%"), Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
+                        g.DrawString("5%", Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sn_5), Font7, Brushes.Black, new PointF(1030, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sv_5), Font7, Brushes.Black, new PointF(1130, y), numberFormatStrings);
                         y += lh1;
@@ -680,19 +675,19 @@ namespace DORBEMEX
 
                     if (sn_0 != 0)
                     {
-                        g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "0%"), Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
+                        g.DrawString("0%", Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sn_0), Font7, Brushes.Black, new PointF(1030, y), numberFormatStrings);
                         y += lh1;
                     }
                     if (sn_zw != 0)
                     {
-                        g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "zw"), Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
+                        g.DrawString("zw", Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sn_zw), Font7, Brushes.Black, new PointF(1030, y), numberFormatStrings);
                         y += lh1;
                     }
                     if (sn_np != 0)
                     {
-                        g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "np"), Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
+                        g.DrawString("np", Font7, Brushes.Black, new PointF(950, y), numberFormatStrings);
                         g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", sn_np), Font7, Brushes.Black, new PointF(1030, y), numberFormatStrings);
                         y += lh1;
                     }
@@ -701,7 +696,7 @@ namespace DORBEMEX
 
                     g.DrawLine(pog, left_m + 920, y, left_m + right_m, y);
 
-                    g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", "Razem"), Font7, Brushes.Black, new PointF(930, y));
+                    g.DrawString("Razem", Font7, Brushes.Black, new PointF(930, y));
                     g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", skw_n), Font7, Brushes.Black, new PointF(1030, y), numberFormatStrings);
                     g.DrawString(String.Format("{0:#,###0.00;(-)#,###0.00;-}", skw_r), Font7, Brushes.Black, new PointF(1130, y), numberFormatStrings);
                     y += lh1;
