@@ -105,8 +105,8 @@ namespace DORBEMEX
             jpk_adr1 = frm.nazwa;
             jpk_adr2 = "";
             jpk_adr3 = "";
-            jpk_nip = frm_main.np_0(frm.nip); ;
-            jpk_regon = frm_main.np_0(frm.regon); ;
+            jpk_nip = frm_main.np_0(frm.nip);
+            jpk_regon = frm_main.np_0(frm.regon);
             jpk_urzad = frm.urzad;
             jpk_wojewodztwo = "";
             jpk_powiat = "";
@@ -130,7 +130,7 @@ namespace DORBEMEX
 
         private void form_JPK_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 Close();
             }

@@ -1332,7 +1332,7 @@ namespace DORBEMEX
             this.Controls.Add(this.bt_save);
             this.Name = "form_JPK7";
             this.Text = "form_JPK7";
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.form_JPK_KeyPress);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.form_JPK7_KeyPress);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.panel_info.ResumeLayout(false);

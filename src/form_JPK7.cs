@@ -156,9 +156,9 @@ namespace DORBEMEX
             this.Close();
         }
 
-        private void form_JPK_KeyPress(object sender, KeyPressEventArgs e)
+        private void form_JPK7_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 this.Close();
             }
