@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using DORBEMEX;
 
 namespace DORBEMEX
 {
@@ -101,9 +100,6 @@ namespace DORBEMEX
             Grid1.RowTemplate.Height = 18;
             Grid1.AlternatingRowsDefaultCellStyle.BackColor = Color.WhiteSmoke;
             Grid1.RowHeadersVisible = false;
-            Grid1.AllowUserToResizeRows = false ;
-            Grid1.RowHeadersVisible = false;
-            Grid1.AllowUserToResizeRows = false ;
             System.Data.DataView zbior = new DataView(ksp_opc, "", "nazwa", DataViewRowState.CurrentRows);
             Grid1.DataSource = zbior;
             Grid1.Columns["kod"].Width = 30;
@@ -343,8 +339,6 @@ namespace DORBEMEX
         private void bt_imp_Click(object sender, EventArgs e)
         {
             int  kod = Convert.ToInt16(tb_kod.Text);
-            string dr = tb_pth.Text.Trim();
-            string firma = tb_naz.Text.Trim();
             int rok = Convert.ToInt16(tb_rok.Text);
             Form_import okno = new Form_import(ksp_opc, kod, rok);
             okno.ShowDialog();

@@ -261,7 +261,6 @@ namespace DORBEMEX
         {
             //IMPORT
 
-            string s = src_cs;
             
 
             
@@ -744,7 +743,7 @@ namespace DORBEMEX
 
             OleDbDataAdapter datk = new OleDbDataAdapter();
 
-            DataTable adr_KHS = new DataTable();
+            DataTable adr_ksh = new DataTable();
 
             connk.Open();
             if (connk.State == System.Data.ConnectionState.Open)
@@ -753,7 +752,7 @@ namespace DORBEMEX
 
                 datk.SelectCommand = cmdk;
 
-                datk.Fill(adr_KHS);
+                datk.Fill(adr_ksh);
                 datk.Dispose();
             }
             connk.Close();
@@ -762,7 +761,6 @@ namespace DORBEMEX
 
 
             DataTable tk = ksp_baza.Tables["kontrah"];
-            int n_rec = tk.Rows.Count;
             String ks;
             for (int i = 0; i < tk.Rows.Count; i++)
             {
@@ -775,7 +773,7 @@ namespace DORBEMEX
 
                 if (zs.Length == 0 && zs1.Length == 0)
                 {
-                    DataRow[] wz5 = adr_KHS.Select("konto='" + ks.Replace("'", "''") + "'");
+                    DataRow[] wz5 = adr_ksh.Select("konto='" + ks.Replace("'", "''") + "'");
                     if (wz5.Length != 0)
                     {
                         DataRow wr5 = wz5[0];
