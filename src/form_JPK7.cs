@@ -344,21 +344,21 @@ namespace DORBEMEX
                         ddr["k_19"] = ((!(k35 || k25)) ? n_23 + n_22 : 0);
                         ddr["k_20"] = ((!(k35 || k25)) ? v_23+v_22 : 0);
                         ddr["k_21"] = ((k34) ? n_0 : 0);
-                        ddr["k_22"] = (( (k33) ) ? n_0 : 0);
+                        ddr["k_22"] = ((k33) ? n_0 : 0);
                         ddr["k_23"] = ((k35) ? n_5+n_8+n_7+n_23+n_22 : 0);
                         ddr["k_24"] = ((k35) ? v_5+v_8+v_7+v_23+v_22 : 0);
-                        ddr["k_25"] = ((false) ? 0 : 0);
-                        ddr["k_26"] = ((false) ? 0 : 0);
-                        ddr["k_27"] = ((false) ? 0 : 0);
-                        ddr["k_28"] = ((false) ? 0 : 0);
+                        ddr["k_25"] = 0;
+                        ddr["k_26"] = 0;
+                        ddr["k_27"] = 0;
+                        ddr["k_28"] = 0;
                         ddr["k_29"] = ((k29) ? n_5 + n_8 + n_7 + n_23 + n_22 : 0);
-                        ddr["k_30"] = (((k29)) ? v_5 + v_8 + v_7 + v_23 + v_22 : 0);
+                        ddr["k_30"] = ((k29) ? v_5 + v_8 + v_7 + v_23 + v_22 : 0);
                         ddr["k_31"] = ((k24) ? n_np : 0);
                         ddr["k_32"] = ((k24) ? n_5 + n_8 + n_7 + n_23 + n_22 : 0);
                         ddr["k_33"] = ((k24) ? v_5 + v_8 + v_7 + v_23 + v_22 : 0);
-                        ddr["k_34"] = ((false) ? 0 : 0);
-                        ddr["k_35"] = ((false) ? 0 : 0);
-                        ddr["k_36"] = ((false) ? 0 : 0);
+                        ddr["k_34"] = 0;
+                        ddr["k_35"] = 0;
+                        ddr["k_36"] = 0;
                         ddr["SprzedazVAT_Marza"] = k27;
                         ddr["status_VAT"] = status_vat;
 
@@ -479,8 +479,8 @@ namespace DORBEMEX
                         ddr["k_43"] = ( (k43) ? 0 : v_23+v_22+v_8+v_7+v_5);
                         ddr["k_44"] = ((k44) ? 0 : 0);
                         ddr["k_45"] = ((k45) ? 0 : 0);
-                        ddr["k_46"] = ((((k41) ) ) ? 0 : 0);
-                        ddr["k_47"] = ((((k41) )) ? 0 : 0);
+                        ddr["k_46"] = ((k41) ? 0 : 0);
+                        ddr["k_47"] = ((k41) ? 0 : 0);
                         ddr["ZakupVAT_Marza"] = ((m == "T") ? suma_n : 0);
 
                         tb_zak.Rows.Add(ddr);
@@ -806,8 +806,8 @@ namespace DORBEMEX
                 {
                     if (to22)
                     {
-                        sb.Append(@"" + tb + "<KodFormularzaDekl kodSystemowy=\"VAT-7 (22)\" kodPodatku=\"VAT\" rodzajZobowiazania=\"Z\" wersjaSchemy=\"1-0E\">VAT-7</KodFormularzaDekl>").Append(ent);
-                        sb.Append(@"" + tb + "<WariantFormularzaDekl>22</WariantFormularzaDekl>").Append(ent);
+                        sb.Append(tb + "<KodFormularzaDekl kodSystemowy=\"VAT-7 (22)\" kodPodatku=\"VAT\" rodzajZobowiazania=\"Z\" wersjaSchemy=\"1-0E\">VAT-7</KodFormularzaDekl>").Append(ent);
+                        sb.Append(tb + "<WariantFormularzaDekl>22</WariantFormularzaDekl>").Append(ent);
                     }
                     else
                     {
@@ -819,8 +819,8 @@ namespace DORBEMEX
                 {
                     if (to22)
                     {
-                        sb.Append(@"" + tb + "<KodFormularzaDekl kodSystemowy=\"VAT-7K (16)\" kodPodatku=\"VAT\" rodzajZobowiazania=\"Z\" wersjaSchemy=\"1-0E\">VAT-7K</KodFormularzaDekl>").Append(ent);
-                        sb.Append(@"" + tb + "<WariantFormularzaDekl>16</WariantFormularzaDekl>").Append(ent);
+                        sb.Append(tb + "<KodFormularzaDekl kodSystemowy=\"VAT-7K (16)\" kodPodatku=\"VAT\" rodzajZobowiazania=\"Z\" wersjaSchemy=\"1-0E\">VAT-7K</KodFormularzaDekl>").Append(ent);
+                        sb.Append(tb + "<WariantFormularzaDekl>16</WariantFormularzaDekl>").Append(ent);
                     }
                     else
                     {
