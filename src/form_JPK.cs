@@ -494,7 +494,7 @@ namespace DORBEMEX
             // wiersze SPRZEDAŻ
             decimal jpk_s_pod = 0;
             decimal jpk_s_vat = 0;
-            int m_class_nr = 0;
+            int lp = 0;
             string sk = "";
             string mk = "";
             string dow = "";
@@ -511,8 +511,8 @@ namespace DORBEMEX
                 pgb1.Value = i;
                 DataRow nr = tb.Rows[i];
                 xml.Append(sp + "<tns:SprzedazWiersz>").Append(enter);
-                m_class_nr = m_class_nr + 1;
-                xml.Append(sp2 + @"<tns:LpSprzedazy>" + m_class_nr.ToString() + @"</tns:LpSprzedazy>").Append(enter);
+                lp = lp + 1;
+                xml.Append(sp2 + @"<tns:LpSprzedazy>" + lp.ToString() + @"</tns:LpSprzedazy>").Append(enter);
                 xml.Append(sp2 + @"<tns:NrKontrahenta>" + ktr_nip(nr["NrKontrahenta"].ToString()) + @"</tns:NrKontrahenta>").Append(enter);
                 sk = System.Web.HttpUtility.HtmlEncode(nr["NazwaKontrahenta"].ToString());
                 xml.Append(sp2 + @"<tns:NazwaKontrahenta>" + ((sk.Trim().Length > 0) ? sk : "brak") + @"</tns:NazwaKontrahenta>").Append(enter);
@@ -572,15 +572,15 @@ namespace DORBEMEX
             // przygotowanie paska postępu
             pgb1.Visible = false;
 
-            if (m_class_nr > 0)
+            if (lp > 0)
             {
                 xml.Append(sp + "<tns:SprzedazCtrl>").Append(enter);
-                xml.Append(sp2 + @"<tns:LiczbaWierszySprzedazy>" + m_class_nr.ToString() + @"</tns:LiczbaWierszySprzedazy>").Append(enter);
+                xml.Append(sp2 + @"<tns:LiczbaWierszySprzedazy>" + lp.ToString() + @"</tns:LiczbaWierszySprzedazy>").Append(enter);
                 xml.Append(sp2 + @"<tns:PodatekNalezny>" + jpk_s_vat.ToString("#0.00").Replace(",", ".") + @"</tns:PodatekNalezny>").Append(enter);
                 xml.Append(sp + "</tns:SprzedazCtrl>").Append(enter);
             }
             // wiersze ZAKUP
-            m_class_nr = 0;
+            lp = 0;
             decimal jpk_z_pod = 0;
             decimal jpk_z_vat = 0;
             // przygotowanie paska postępu
@@ -592,8 +592,8 @@ namespace DORBEMEX
                 pgb1.Value = i;
                 DataRow nr = tbz.Rows[i];
                 xml.Append(sp + "<tns:ZakupWiersz>").Append(enter);
-                m_class_nr = m_class_nr + 1;
-                xml.Append(sp2 + @"<tns:LpZakupu>" + m_class_nr.ToString() + @"</tns:LpZakupu>").Append(enter);
+                lp = lp + 1;
+                xml.Append(sp2 + @"<tns:LpZakupu>" + lp.ToString() + @"</tns:LpZakupu>").Append(enter);
                 xml.Append(sp2 + @"<tns:NrDostawcy>" + ktr_nip(nr["NrDostawcy"].ToString()) + @"</tns:NrDostawcy>").Append(enter);
                 sk = System.Web.HttpUtility.HtmlEncode(nr["NazwaDostawcy"].ToString());
                 xml.Append(sp2 + @"<tns:NazwaDostawcy>" + ((sk.Trim().Length > 0) ? sk : "brak") + @"</tns:NazwaDostawcy>").Append(enter);
@@ -634,10 +634,10 @@ namespace DORBEMEX
             }
             // przygotowanie paska postępu
             pgb1.Visible = false;
-            if (m_class_nr > 0)
+            if (lp > 0)
             {
                 xml.Append(sp + "<tns:ZakupCtrl>").Append(enter);
-                xml.Append(sp2 + @"<tns:LiczbaWierszyZakupow>" + m_class_nr.ToString() + @"</tns:LiczbaWierszyZakupow>").Append(enter);
+                xml.Append(sp2 + @"<tns:LiczbaWierszyZakupow>" + lp.ToString() + @"</tns:LiczbaWierszyZakupow>").Append(enter);
                 xml.Append(sp2 + @"<tns:PodatekNaliczony>" + jpk_z_vat.ToString("#0.00").Replace(",", ".") + @"</tns:PodatekNaliczony>").Append(enter);
                 xml.Append(sp + "</tns:ZakupCtrl>").Append(enter);
             }
