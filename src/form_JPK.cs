@@ -546,8 +546,8 @@ namespace DORBEMEX
                 for (int j = 0; j < pola_tabs.Length; j++)
                 {
                     string tag = pola_tabs[j];
-                    bool vat_plus = (Array.IndexOf(pola_tabsvp, tag) == -1) ? false : true;     // vat na działaniu plus true:false
-                    bool vat_minus = (Array.IndexOf(pola_tabsvm, tag) == -1) ? false : true;     // vat na działaniu minus true:false
+                    bool vat_plus = Array.IndexOf(pola_tabsvp, tag) != -1;     // vat na działaniu plus true:false
+                    bool vat_minus = Array.IndexOf(pola_tabsvm, tag) != -1;     // vat na działaniu minus true:false
                     decimal wart = Convert.ToDecimal(nr[tag]);
                     if(vat_plus== true)
                     {
@@ -617,7 +617,7 @@ namespace DORBEMEX
                 for (int j = 0; j < pola_tabz.Length; j++)
                 {
                     string tag = pola_tabz[j];
-                    bool vat_plus = (Array.IndexOf(pola_tabzvp, tag) == -1) ? false : true;     // vat na działaniu plus true:false
+                    bool vat_plus = Array.IndexOf(pola_tabzvp, tag) != -1;     // vat na działaniu plus true:false
                     decimal wart = Convert.ToDecimal(nr[tag]);
                     if (vat_plus == true)
                     {
