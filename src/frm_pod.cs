@@ -16,7 +16,6 @@ namespace DORBEMEX
         {
 
             InitializeComponent();
-            int miesiac = start.Month;
             int rok_a;
             rk = rok_a = start.Year;
             firma = frm;

@@ -47,7 +47,6 @@ namespace DORBEMEX
             DataRow opc_01 = ks_opc.Select("kod=" + kd.ToString())[0];
             String akt_name = opc_01["nazwa"].ToString();
             String akt_path = opc_01["path"].ToString();
-            akt_rok = rk;
             akt_firma = akt_name;
             InitializeComponent();
             this.Text = "KSH-" + rk.ToString() + " import danych firmy: " + akt_name;
