@@ -64,12 +64,8 @@ namespace DORBEMEX
 
                 if (ExcelFilePath != null && ExcelFilePath != "")
                 {
-                    try
-                    {
-                        Worksheet.SaveAs(ExcelFilePath);
-                        Excel.Quit(); if (info) MessageBox.Show("Plik: " + ExcelFilePath + " został utworzony...");
-                    }
-                    catch (Exception ex) { Excel.Quit(); MessageBox.Show(ex.Message); }
+                    Worksheet.SaveAs(ExcelFilePath);
+                    Excel.Quit(); if (info) MessageBox.Show("Plik: " + ExcelFilePath + " został utworzony...");
                 }
                 else  // no filepath is given
                 {
