@@ -100,23 +100,7 @@ namespace DORBEMEX
             rk.AllowNew = false;
             rk.RowFilter = "";
             
-            String filtr ="("+
-                "rok = "+ar.ToString()+
-                " AND miesiac = "+am.ToString()+
-                " AND typ_rej = '"+tpr+"'"+
-                ")";
-
-            if (tpr=="S")
-            {
-                filtr=filtr+" OR (typ_rej='Z' AND rok="+ar.ToString()+" AND miesiac="+am.ToString()+" AND unia='T')";
-            }
-
-            if (this.filtr=="ONE")
-            {
-                filtr="("+filtr+") AND kod_rej='"+kod_r.Replace("'","''")+"'";
-            }
-
-            rk.RowFilter = filtr;
+            rk.RowFilter = filtr_rej(ar,am,tpr);
             rk.RowStateFilter = DataViewRowState.CurrentRows;
             rk.Sort = "data DESC";
 
@@ -276,6 +260,29 @@ namespace DORBEMEX
             Grid_rej.Columns["rej_id"].Visible = true;   
         }
 
+        // wiersze miesiąca w siatce i na wydruku: rejestr typu tpr, przy sprzedaży także zakupy unijne (unia T);
+        // przy filtrze ONE tylko wybrany kod rejestru
+        private String filtr_rej(int ar,int am,String tpr)
+        {
+            String filtr ="("+
+                "rok = "+ar.ToString()+
+                " AND miesiac = "+am.ToString()+
+                " AND typ_rej = '"+tpr+"'"+
+                ")";
+
+            if (tpr=="S")
+            {
+                filtr=filtr+" OR (typ_rej='Z' AND rok="+ar.ToString()+" AND miesiac="+am.ToString()+" AND unia='T')";
+            }
+
+            if (this.filtr=="ONE")
+            {
+                filtr="("+filtr+") AND kod_rej='"+kod_r.Replace("'","''")+"'";
+            }
+
+            return filtr;
+        }
+
         public DataView sum_kw(DataView rk)
         {
             decimal[] sum_rej = new decimal[14];
@@ -339,21 +346,7 @@ namespace DORBEMEX
         private void bt_drk_Click(object sender, EventArgs e)
         {
          r_ops =(typ_r=="S" ? "Rejestr sprzedaży" : "Rejestr zakupów")+" - "+tab_mies[akt_mies-1]+" "+akt_rok.ToString();
-        String filtr ="rok = "+akt_rok.ToString()+
-                " AND miesiac = "+akt_mies.ToString()+
-                " AND typ_rej = '"+typ_r+"'";
-
-         if (typ_r=="S")
-            {
-                filtr="("+filtr+") OR (typ_rej='Z' AND rok="+akt_rok.ToString()+" AND miesiac="+akt_mies.ToString()+" AND unia='T')";
-            }
-
-         if (this.filtr=="ONE")
-            {
-                filtr="("+filtr+") AND kod_rej='"+kod_r.Replace("'","''")+"'";
-            }
-
-            rwr=rej.Select(filtr, "z_dnia");
+            rwr=rej.Select(filtr_rej(akt_rok,akt_mies,typ_r), "z_dnia");
 
 
 
