@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace DORBEMEX
 {
@@ -312,8 +313,9 @@ namespace DORBEMEX
             tb_naz.Text = wiersz.Cells["nazwa"].Value.ToString();
             tb_n1.Text = wiersz.Cells["nazwa_1"].Value.ToString();
             tb_n2.Text = wiersz.Cells["nazwa_2"].Value.ToString();
-            tb_n3a.Text = wiersz.Cells["nazwa_3"].Value.ToString().PadRight(100).Substring(0, 6);
-            tb_n3b.Text = wiersz.Cells["nazwa_3"].Value.ToString().PadRight(100).Substring(7).Trim();
+            Match n3 = Regex.Match(wiersz.Cells["nazwa_3"].Value.ToString(), @"^(\d[\d-]{0,5}(?= |$))?\s*(.*)$");
+            tb_n3a.Text = n3.Groups[1].Value;
+            tb_n3b.Text = n3.Groups[2].Value.Trim();
             tb_n4a.Text = wiersz.Cells["nazwa_4"].Value.ToString();
             tb_n4b.Text = wiersz.Cells["nazwa_4b"].Value.ToString();
             tb_n4c.Text = wiersz.Cells["nazwa_4c"].Value.ToString();
@@ -338,8 +340,12 @@ namespace DORBEMEX
 
         private void bt_imp_Click(object sender, EventArgs e)
         {
-            int  kod = Convert.ToInt16(tb_kod.Text);
-            int rok = Convert.ToInt16(tb_rok.Text);
+            int  kod, rok;
+            if (!int.TryParse(tb_kod.Text, out kod) || !int.TryParse(tb_rok.Text, out rok))
+            {
+                MessageBox.Show("Wybierz firmę i podaj rok księgi...");
+                return;
+            }
             Form_import okno = new Form_import(ksp_opc, kod, rok);
             okno.ShowDialog();
             okno.Dispose();

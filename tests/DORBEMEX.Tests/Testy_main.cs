@@ -109,10 +109,13 @@ namespace DORBEMEX.Tests
         {
             Pomoc.nowa_firma();
             frm_main okno = Pomoc.okno_glowne(3);
-            Pomoc.modalnie(() => Pomoc.kontrolka<Button>(okno, "bt_opc").PerformClick(), f =>
+            var teksty = Pomoc.modalnie(() => Pomoc.kontrolka<Button>(okno, "bt_opc").PerformClick(), f =>
             {
                 Pomoc.kontrolka<Button>(f, "bt_new").PerformClick();
+                // import bez kodu firmy: komunikat, nie wyjątek
+                Pomoc.kontrolka<Button>(f, "bt_imp").PerformClick();
                 Pomoc.kontrolka<TextBox>(f, "tb_naz").Text = "Alfa";
+                Pomoc.kontrolka<TextBox>(f, "tb_n3b").Text = "Warszawa";
                 Pomoc.kontrolka<TextBox>(f, "tb_n1").Text = "Alfa s.c.";
                 Pomoc.kontrolka<TextBox>(f, "tb_np").Text = "777-000-00-01";
                 Pomoc.kontrolka<TextBox>(f, "tb_pth").Text = "alfa";
@@ -124,14 +127,17 @@ namespace DORBEMEX.Tests
                 Pomoc.kontrolka<TextBox>(f, "tb_n2").Text = "oddział";
                 Pomoc.kontrolka<Button>(f, "bt_kor").PerformClick();
                 f.Close();
-            });
+            }, Pomoc.odp(DialogResult.OK));
+            Assert.Contains("podaj rok", teksty[0]);
             DataTable t = new DataTable("firma");
-            t.Columns.Add("nazwa"); t.Columns.Add("nazwa_1"); t.Columns.Add("nazwa_2"); t.Columns.Add("nip");
+            t.Columns.Add("nazwa"); t.Columns.Add("nazwa_1"); t.Columns.Add("nazwa_2"); t.Columns.Add("nazwa_3"); t.Columns.Add("nip");
             t.ReadXml("ksp_opc.xml");
             Assert.Equal(2, t.Rows.Count);
             DataRow alfa = t.Select("nazwa='ALFA'").Single();
             Assert.Equal("Alfa s.c.", alfa["nazwa_1"]);
             Assert.Equal("oddział", alfa["nazwa_2"]);
+            // miasto bez kodu pocztowego przechodzi przez poprawkę bez zmian
+            Assert.Equal("Warszawa", alfa["nazwa_3"]);
             // okno główne pracuje na firmie wybranej w parametrach
             Assert.Equal("Alfa s.c.", okno.firma.nazwa);
             Assert.Equal(0, okno.firma.rejestr.Rows.Count);
