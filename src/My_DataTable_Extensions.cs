@@ -60,7 +60,8 @@ namespace DORBEMEX
 
                 // Bot_R_c Button_Right_Corner
                 Microsoft.Office.Interop.Excel.Range Bot_R_c = Worksheet.Cells[(RowsCount +1), ColumnsCount];
-                Worksheet.Range[(Range)Worksheet.Cells[2, 1], Bot_R_c].Value = Cells;
+                if (RowsCount > 0)
+                    Worksheet.Range[(Range)Worksheet.Cells[2, 1], Bot_R_c].Value = Cells;
 
                 if (ExcelFilePath != null && ExcelFilePath != "")
                 {

@@ -83,7 +83,7 @@ namespace Microsoft.Office.Interop.Excel
             arkusz = ark; w1 = wa; k1 = ka; w2 = wb; k2 = kb;
         }
 
-        // Cells[wiersz, kolumna] albo Range[komórka_od, komórka_do]
+        // Cells[wiersz, kolumna] albo Range[komórka_od, komórka_do] (prostokąt między nimi, jak w Excelu)
         public Range this[object a, object b]
         {
             get
@@ -92,7 +92,7 @@ namespace Microsoft.Office.Interop.Excel
                 Range rb = b as Range;
                 if (ra != null && rb != null)
                 {
-                    return new Range(arkusz, ra.w1, ra.k1, rb.w2, rb.k2);
+                    return new Range(arkusz, Math.Min(ra.w1, rb.w1), Math.Min(ra.k1, rb.k1), Math.Max(ra.w2, rb.w2), Math.Max(ra.k2, rb.k2));
                 }
                 int w = Convert.ToInt32(a), k = Convert.ToInt32(b);
                 return new Range(arkusz, w, k, w, k);

@@ -21,8 +21,14 @@ namespace DORBEMEX.Tests
             t.ExportToExcel(Path.GetFullPath("eksport.txt"), false);
             Assert.Equal(new[] { "dokument\tkwota", "FV/1\t12,5", "FV/2\t7" }, File.ReadAllLines("eksport.txt"));
 
+            // tablica bez wierszy: sam nagłówek, bez komunikatu
+            DataTable t0 = t.Clone();
+            var teksty = Pomoc.modalnie(() => t0.ExportToExcel(Path.GetFullPath("naglowek.txt"), false), Pomoc.odp(DialogResult.OK));
+            Assert.Empty(teksty);
+            Assert.Equal(new[] { "dokument\tkwota" }, File.ReadAllLines("naglowek.txt"));
+
             // pusta tablica i zła ścieżka: komunikat błędu, bez pliku
-            var teksty = Pomoc.modalnie(() => new DataTable().ExportToExcel(Path.GetFullPath("pusty.txt"), false),
+            teksty = Pomoc.modalnie(() => new DataTable().ExportToExcel(Path.GetFullPath("pusty.txt"), false),
                 Pomoc.odp(DialogResult.OK));
             Assert.Contains("pusta tablica", teksty[0]);
             Assert.False(File.Exists("pusty.txt"));
