@@ -744,7 +744,7 @@ namespace DORBEMEX
                 }
                 sb.Append("\t\t<" + ctns + "WariantFormularza>1</" + ctns + "WariantFormularza>").Append(ent);
             }
-            sb.Append("\t\t<" + ctns + "DataWytworzeniaJPK>" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ssZ") + "</"+ctns+"DataWytworzeniaJPK>").Append(ent);
+            sb.Append("\t\t<" + ctns + "DataWytworzeniaJPK>" + DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ") + "</"+ctns+"DataWytworzeniaJPK>").Append(ent);
             sb.Append("\t\t<" + ctns + "NazwaSystemu>DORBEMEX " + prog_wer + "</" + ctns + "NazwaSystemu>").Append(ent);
             sb.Append("\t\t<" + ctns + "CelZlozenia poz=\"P_7\">" + cel_zlozenia + "</" + ctns + "CelZlozenia>").Append(ent);
             sb.Append("\t\t<" + ctns + "KodUrzedu>" + jpk_urzad + "</" + ctns + "KodUrzedu>").Append(ent);

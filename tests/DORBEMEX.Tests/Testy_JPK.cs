@@ -100,6 +100,10 @@ namespace DORBEMEX.Tests
             Assert.Contains("<DataWystawienia>2024-03-09</DataWystawienia>", x);
             Assert.Equal("232,00", Pomoc.kontrolka<TextBox>(f, "tb_vat").Text);
             System.Xml.Linq.XDocument.Parse(x);
+            // czas wytworzenia z „Z” to czas UTC (testy biegną w strefie Europe/Warsaw)
+            DateTime wyt = DateTime.Parse(Regex.Match(x, "<DataWytworzeniaJPK>(.*?)<").Groups[1].Value, null,
+                System.Globalization.DateTimeStyles.AdjustToUniversal);
+            Assert.True(Math.Abs((DateTime.UtcNow - wyt).TotalMinutes) < 5);
 
             // usługi w innym kraju UE (unia U) w K_11 i K_12; odwrotne obciążenie: netto K_32 poza podatkiem należnym
             DataTable rej = okno.firma.rejestr;
