@@ -333,44 +333,46 @@ namespace DORBEMEX
                 lab_wait.Text = tn;
                 lab_wait.Refresh();
 
-                OleDbConnection conn = new OleDbConnection("Provider=VFPOLEDB.1;Data Source=" + src_plk);
-                OleDbDataAdapter dat = new OleDbDataAdapter();
+                using (OleDbConnection conn = new OleDbConnection("Provider=VFPOLEDB.1;Data Source=" + src_plk))
+                using (OleDbDataAdapter dat = new OleDbDataAdapter())
+                {
                 
 
-                conn.Open();
-                if (conn.State == System.Data.ConnectionState.Open)
-                {
-                    OleDbCommand cmd = new OleDbCommand("SELECT * FROM " + tn, conn);
-
-                    dat.SelectCommand = cmd;
-
-                    switch (i)
+                    conn.Open();
+                    if (conn.State == System.Data.ConnectionState.Open)
                     {
-                        case 0:
-                            dat.Fill(ksh_konta);
-                            break;
-                        case 1:
-                            dat.Fill(ksh_adr_knt);
-                            break;
-                        case 2:
-                            dat.Fill(ksh_zapisy);
-                            break;
-                        case 3:
-                            dat.Fill(ksh_adr);
-                            break;
-                        case 4:
-                            dat.Fill(ksh_zak);
-                            break;
-                        case 5:
-                            dat.Fill(ksh_spr);
-                            break;
-                        default:
+                        OleDbCommand cmd = new OleDbCommand("SELECT * FROM " + tn, conn);
 
-                            break;
-                    }
-                    dat.Dispose();
+                        dat.SelectCommand = cmd;
+
+                        switch (i)
+                        {
+                            case 0:
+                                dat.Fill(ksh_konta);
+                                break;
+                            case 1:
+                                dat.Fill(ksh_adr_knt);
+                                break;
+                            case 2:
+                                dat.Fill(ksh_zapisy);
+                                break;
+                            case 3:
+                                dat.Fill(ksh_adr);
+                                break;
+                            case 4:
+                                dat.Fill(ksh_zak);
+                                break;
+                            case 5:
+                                dat.Fill(ksh_spr);
+                                break;
+                            default:
+
+                                break;
+                        }
+                        dat.Dispose();
                     
-                    conn.Close();
+                        conn.Close();
+                    }
                 }
             }
 
@@ -378,6 +380,7 @@ namespace DORBEMEX
             grid_k.Refresh();
             pb1.Minimum = 0;
             pb1.Maximum = ksh_zapisy.Rows.Count;
+            pb1.Value = 0;
             p_info.Text += "ZAPISY : " + ksh_zapisy.Rows.Count.ToString() + "\r";
 
             zapisy.Clear();
@@ -409,6 +412,7 @@ namespace DORBEMEX
             DataRow[] za1 = ksh_zapisy.Select("", "rok ASC, miesiac, stanowisko, pozycja, zapis");
             foreach (DataRow dr1 in za1)
 			{
+                pb1.Value++;
                 int rok_k = Convert.ToInt32(dr1["rok"]);
                 int miesiac_k = Convert.ToInt32(dr1["miesiac"]);
                 int stanowisko_k = Convert.ToInt32(dr1["stanowisko"]);
@@ -738,23 +742,23 @@ namespace DORBEMEX
 
 
             String sw = "Provider=VFPOLEDB.1;Data Source=" + src_plk;
-            OleDbConnection connk = new OleDbConnection(sw);
-
-            OleDbDataAdapter datk = new OleDbDataAdapter();
-
             DataTable adr_ksh = new DataTable();
 
-            connk.Open();
-            if (connk.State == System.Data.ConnectionState.Open)
+            using (OleDbConnection connk = new OleDbConnection(sw))
+            using (OleDbDataAdapter datk = new OleDbDataAdapter())
             {
-                OleDbCommand cmdk = new OleDbCommand("SELECT * FROM adr_knt", connk);
+                connk.Open();
+                if (connk.State == System.Data.ConnectionState.Open)
+                {
+                    OleDbCommand cmdk = new OleDbCommand("SELECT * FROM adr_knt", connk);
 
-                datk.SelectCommand = cmdk;
+                    datk.SelectCommand = cmdk;
 
-                datk.Fill(adr_ksh);
-                datk.Dispose();
+                    datk.Fill(adr_ksh);
+                    datk.Dispose();
+                }
+                connk.Close();
             }
-            connk.Close();
 
 
 

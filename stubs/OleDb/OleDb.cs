@@ -12,7 +12,7 @@ using System.Text.RegularExpressions;
 
 namespace System.Data.OleDb
 {
-    public class OleDbConnection
+    public class OleDbConnection : IDisposable
     {
         internal string folder;
 
@@ -36,6 +36,11 @@ namespace System.Data.OleDb
         public void Close()
         {
             State = ConnectionState.Closed;
+        }
+
+        public void Dispose()
+        {
+            Close();
         }
     }
 

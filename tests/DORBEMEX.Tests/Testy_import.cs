@@ -21,8 +21,8 @@ namespace DORBEMEX.Tests
         }
 
         // Parametry -> rok 2024 -> okno importu: folder bez roku, próbka, folder nieistniejący, znów próbka -> Import;
-        // zwraca komunikaty, a do listy bledne dopisuje stan przycisku Import przy złych folderach
-        static List<string> importuj(frm_main okno, string kat, List<bool> bledne)
+        // zwraca komunikaty, a do listy stany dopisuje stan przycisku Import przy złych folderach i pełny pasek postępu
+        static List<string> importuj(frm_main okno, string kat, List<bool> stany)
         {
             string probka = Pomoc.repo("stubs", "ksh_sample");
             return Pomoc.modalnie(() => Pomoc.kontrolka<Button>(okno, "bt_opc").PerformClick(),
@@ -37,12 +37,14 @@ namespace DORBEMEX.Tests
                     Button bt = Pomoc.kontrolka<Button>(f, "bt_imp");
                     TextBox pth = Pomoc.kontrolka<TextBox>(f, "pole_pth");
                     pth.Text = kat;
-                    bledne.Add(bt.Enabled);
+                    stany.Add(bt.Enabled);
                     pth.Text = probka;
                     pth.Text = Path.Combine(kat, "brak");
-                    bledne.Add(bt.Enabled);
+                    stany.Add(bt.Enabled);
                     pth.Text = probka;
                     bt.PerformClick();
+                    ProgressBar pb = Pomoc.kontrolka<ProgressBar>(f, "pb1");
+                    stany.Add(pb.Maximum > 0 && pb.Value == pb.Maximum);
                     f.Close();
                 },
                 Pomoc.odp(DialogResult.Yes), Pomoc.odp(DialogResult.OK));
@@ -54,9 +56,9 @@ namespace DORBEMEX.Tests
             string kat = Pomoc.nowa_firma();
             string probka = Pomoc.repo("stubs", "ksh_sample");
             frm_main okno = Pomoc.okno_glowne(1);
-            List<bool> bledne = new List<bool>();
-            var teksty = importuj(okno, kat, bledne);
-            Assert.Equal(new[] { false, false }, bledne);
+            List<bool> stany = new List<bool>();
+            var teksty = importuj(okno, kat, stany);
+            Assert.Equal(new[] { false, false, true }, stany);
             Assert.Equal(2, teksty.Count);
             Assert.Contains("Zakończyłem import", teksty[1]);
 
@@ -95,12 +97,14 @@ namespace DORBEMEX.Tests
             Assert.Equal(3, okno.firma.rejestr.Rows.Count);
         }
 
-        [Fact]
-        public void Import_bez_zapisu_pliku_firmy_zglasza_blad()
+        [Theory]
+        [InlineData("ksp_rej.xml")]
+        [InlineData("ksp_ktr.xml")]
+        public void Import_bez_zapisu_pliku_firmy_zglasza_blad(string plik)
         {
             string kat = Pomoc.nowa_firma();
-            File.Delete(Path.Combine("firma", "ksp_rej.xml"));
-            Directory.CreateDirectory(Path.Combine("firma", "ksp_rej.xml"));
+            File.Delete(Path.Combine("firma", plik));
+            Directory.CreateDirectory(Path.Combine("firma", plik));
             var teksty = importuj(Pomoc.okno_glowne(1), kat, new List<bool>());
             Assert.Equal(2, teksty.Count);
             Assert.Contains("Zapis nieudany", teksty[1]);
