@@ -360,6 +360,8 @@ namespace DORBEMEX
             Font Font1 = new Font("Arial", 6);
             Font Font2 = new Font("Arial", 7);
             Font Font3 = new Font("Arial", 12, FontStyle.Bold);
+            Font Font4 = new Font("Arial", 7, FontStyle.Italic);
+            Font Font5 = new Font("Arial", 5, FontStyle.Italic);
 
             float hght_Font2 = Font2.GetHeight(g);
             float hght_Font3 = Font3.GetHeight(g);
@@ -556,10 +558,19 @@ namespace DORBEMEX
             }
 
             String sss = e.HasMorePages ? "" : " - ostatnia";
-            g.DrawString("Strona: " + (++num_strony).ToString() + sss, new Font("Arial", 7, FontStyle.Italic),
+            g.DrawString("Strona: " + (++num_strony).ToString() + sss, Font4,
                            Brushes.Black, new PointF(lef + wsp_right, dgo - 50), format1);
-            g.DrawString("Wydruk: DORBEMEX v." + ver + ", " + DateTime.Now.ToString(), new Font("Arial", 5, FontStyle.Italic),
+            g.DrawString("Wydruk: DORBEMEX v." + ver + ", " + DateTime.Now.ToString(), Font5,
                            Brushes.Black, new PointF(0, dgo - 50));
+            format1.Dispose();
+            blackPen.Dispose();
+            blackPen_1.Dispose();
+            blackPen_2.Dispose();
+            Font1.Dispose();
+            Font2.Dispose();
+            Font3.Dispose();
+            Font4.Dispose();
+            Font5.Dispose();
         }
          
         
@@ -643,6 +654,7 @@ namespace DORBEMEX
             Font Font1 = new Font("Arial", 6);
             Font Font2 = new Font("Arial", 7);
             Font Font3 = new Font("Arial", 12, FontStyle.Bold);
+            Font Font5 = new Font("Arial", 5, FontStyle.Italic);
 
             float hght_Font2 = Font2.GetHeight(g);
             float hght_Font3 = Font3.GetHeight(g);
@@ -695,7 +707,7 @@ namespace DORBEMEX
             g.DrawString("14.", Font2, Brushes.Black, new PointF(1010, ypos));
             ypos = ypos + hght_Font2;
             g.DrawLine(blackPen_1, lef, ypos, lef + wsp_right, ypos);
-            g.DrawString("Wydruk: DORBEMEX v." + ver + ", " + DateTime.Now.ToString(), new Font("Arial", 5, FontStyle.Italic),
+            g.DrawString("Wydruk: DORBEMEX v." + ver + ", " + DateTime.Now.ToString(), Font5,
                            Brushes.Black, new PointF(0, dgo - 50));
 
             for (int i = start_rek; i < il_mies; i++)
@@ -774,6 +786,14 @@ namespace DORBEMEX
             ypos = ypos + hght_Font2;
 
 
+            format1.Dispose();
+            blackPen.Dispose();
+            blackPen_1.Dispose();
+            blackPen_2.Dispose();
+            Font1.Dispose();
+            Font2.Dispose();
+            Font3.Dispose();
+            Font5.Dispose();
         }
 
 

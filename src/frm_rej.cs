@@ -432,6 +432,8 @@ namespace DORBEMEX
             System.Drawing.Font DyskFont = new System.Drawing.Font("Arial", 6);
             System.Drawing.Font Font7 = new System.Drawing.Font("Arial", 7);
             System.Drawing.Font Font12 = new System.Drawing.Font("Arial", 12, FontStyle.Bold);
+            System.Drawing.Font Font7i = new System.Drawing.Font("Arial", 7, FontStyle.Italic);
+            System.Drawing.Font Font5 = new System.Drawing.Font("Arial", 5, FontStyle.Italic);
             lh1 = Font7.GetHeight(ev.Graphics);
             lh2 = Font12.GetHeight(ev.Graphics);
 
@@ -696,12 +698,23 @@ namespace DORBEMEX
                 }
 
             String last = ev.HasMorePages ? "" : " - ostatnia";
-            g.DrawString("Strona: " + (num_strony = num_strony + 1).ToString() + last, new Font("Arial", 7, FontStyle.Italic),
+            g.DrawString("Strona: " + (num_strony = num_strony + 1).ToString() + last, Font7i,
                             Brushes.Black, new PointF(left_m + right_m, bottom_m - 50), numberFormatStrings);
-            g.DrawString("Wydruk: DORBEMEX v." + ver + ", " + DateTime.Now.ToString(), new Font("Arial", 5, FontStyle.Italic),
+            g.DrawString("Wydruk: DORBEMEX v." + ver + ", " + DateTime.Now.ToString(), Font5,
                             Brushes.Black, new PointF(0, bottom_m - 50));
 
 
+            numberFormatStrings.Dispose();
+            glown.Dispose();
+            glown2.Dispose();
+            pioz.Dispose();
+            pog.Dispose();
+            pog2.Dispose();
+            DyskFont.Dispose();
+            Font7.Dispose();
+            Font12.Dispose();
+            Font7i.Dispose();
+            Font5.Dispose();
         }
 
         private void rb_all_CheckedChanged(object sender, EventArgs e)
