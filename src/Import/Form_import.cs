@@ -369,9 +369,6 @@ namespace DORBEMEX
 
                                 break;
                         }
-                        dat.Dispose();
-                    
-                        conn.Close();
                     }
                 }
             }
@@ -755,9 +752,7 @@ namespace DORBEMEX
                     datk.SelectCommand = cmdk;
 
                     datk.Fill(adr_ksh);
-                    datk.Dispose();
                 }
-                connk.Close();
             }
 
 
